@@ -8,7 +8,7 @@ namespace CSV軽量化ツール.Tests
 {
     public class CSVUtilTests
     {
-        static readonly Encoding SJIS = Encoding.GetEncoding("shift-jis");
+        static readonly Encoding SJIS = Priv.SJIS;
 
         static string WriteCsv(string text)
         {

@@ -232,6 +232,7 @@ namespace CSV軽量化ツール
 			this.Name = "CSVデータ軽量化ツール";
 			this.Text = "CSVデータ軽量化ツール";
 			this.Load += new System.EventHandler(this.CSVデータ軽量化ツール_Load);
+			this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.CSVデータ軽量化ツール_FormClosing);
 			((System.ComponentModel.ISupportInitialize)(this.pictureBox列ヘッダ)).EndInit();
 			((System.ComponentModel.ISupportInitialize)(this.pictureBox行ヘッダ)).EndInit();
 			((System.ComponentModel.ISupportInitialize)(this.pictureBox内容)).EndInit();

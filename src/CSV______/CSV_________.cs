@@ -166,7 +166,7 @@ namespace CSV軽量化ツール
 
 		static void excelRun()
 		{
-
+            new FormCSV編集ツール().Show();
 		}
 
 
