@@ -1,4 +1,6 @@
 using System;
+using System.Collections.Generic;
+using System.Drawing;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
@@ -10,6 +12,79 @@ namespace CSV軽量化ツール.Tests
     public class MainWindowTests
     {
         const string SettingsFile = "CSVデータ軽量化ツール/分析ツール_CSVデータ軽量化ツール_値.csv";
+
+        /// <summary>
+        /// A main window holding a CSV as btnFileSelect_Click leaves it after its dialog.
+        /// </summary>
+        static CSVデータ軽量化ツール LoadedForm(string text)
+        {
+            var form = new CSVデータ軽量化ツール();
+            List<List<string>> rows = CSVUtil.getListListFromCsvFile1(null, Priv.WriteCsv(Priv.EnterTempDir(), "a.csv", text));
+            Priv.Set(form, "strListList", rows);
+            Priv.Set(form, "strList1", rows[0]);
+            for (int col = 0; col < rows[0].Count; col++)
+                Priv.Get<ListBox>(form, "listBox横").Items.Add(form.convertIndexToColumn(col));
+            for (int row = 0; row < rows.Count; row++)
+                Priv.Get<ListBox>(form, "listBox縦").Items.Add(row + 1);
+            return form;
+        }
+
+        static Bitmap Preview(Form form)
+        {
+            return (Bitmap)Priv.Get<PictureBox>(form, "pictureBox内容").Image;
+        }
+
+        /// <summary>
+        /// Whether the 12-pixel cell at column x, row y of the preview has the colour, and text in black.
+        /// </summary>
+        static void AssertCell(Bitmap bitmap, int x, int y, Color color)
+        {
+            var pixels = new List<Color>();
+            for (int i = 0; i < 12; i++)
+                for (int j = 0; j < 12; j++)
+                    pixels.Add(bitmap.GetPixel(x * 12 + i, y * 12 + j));
+            Assert.Contains(pixels, p => p.ToArgb() == color.ToArgb());
+            Assert.Contains(pixels, p => p.R < 80 && p.G < 80 && p.B < 80);
+        }
+
+        [Fact]
+        public void PreviewDrawsHeaderAndFirstColumnGreenAndOtherCellsChecked()
+        {
+            using (var form = LoadedForm("列A,列B,列C\r\n値1,値2,値3\r\n値4,値5,値6\r\n"))
+            {
+                Priv.Call(form, "show計画説明Bitmap");
+                Bitmap bitmap = Preview(form);
+                Assert.Equal(new Size(684, 299), bitmap.Size);
+                AssertCell(bitmap, 0, 0, Color.LightGreen);
+                AssertCell(bitmap, 1, 0, Color.GreenYellow);
+                AssertCell(bitmap, 0, 1, Color.GreenYellow);
+                AssertCell(bitmap, 1, 1, Color.Yellow);
+                AssertCell(bitmap, 2, 1, Color.Orange);
+                AssertCell(bitmap, 1, 2, Color.Orange);
+                Assert.Equal(Color.White.ToArgb(), bitmap.GetPixel(3 * 12 + 5, 5).ToArgb());
+            }
+        }
+
+        [Fact]
+        public void MovingRowAndColumnReordersListsAndRedraws()
+        {
+            using (var form = LoadedForm("列A,列B,列C\r\n1,2,3\r\n4,5,6\r\n7,8,9\r\n"))
+            {
+                var rows = Priv.Get<ListBox>(form, "listBox縦");
+                rows.SelectedItem = 1;
+                Priv.Click(form, "btnMove下_Click");
+                Assert.Equal(new object[] { 2, 1, 3, 4 }, rows.Items.Cast<object>());
+                // The preview now starts at the first data row, so no header colour is left in row 0.
+                AssertCell(Preview(form), 1, 0, Color.Orange);
+
+                var cols = Priv.Get<ListBox>(form, "listBox横");
+                cols.SelectedItem = "A";
+                Priv.Click(form, "btnMove右_Click");
+                Assert.Equal(new object[] { "B", "A", "C" }, cols.Items.Cast<object>());
+                // The preview now starts at column B, drawn in the checker colours.
+                AssertCell(Preview(form), 0, 0, Color.Yellow);
+            }
+        }
 
         [Fact]
         public void ExecSavesSettingsAndOpensLighteningWindow()
@@ -41,6 +116,22 @@ namespace CSV軽量化ツール.Tests
                 again.Show();
                 Assert.Equal(csv, Priv.Get<TextBox>(again, "textBoxInputFile").Text);
             }
+        }
+
+        [Fact]
+        public void ColumnLettersConvertBothWays()
+        {
+            var form = new CSVデータ軽量化ツール();
+            var pairs = new Dictionary<int, string> { { 0, "A" }, { 25, "Z" }, { 26, "AA" }, { 27, "AB" }, { 701, "ZZ" }, { 702, "AAA" } };
+            foreach (var pair in pairs)
+            {
+                Assert.Equal(pair.Value, form.convertIndexToColumn(pair.Key));
+                Assert.Equal(pair.Key, form.convertColumnNameToIndex(pair.Value));
+            }
+            Assert.Equal(1, form.convertColumnNameToIndex(" B "));
+            Assert.Throws<ArgumentOutOfRangeException>(() => form.convertIndexToColumn(-1));
+            Assert.Throws<ArgumentException>(() => form.convertColumnNameToIndex("a"));
+            Assert.Throws<ArgumentException>(() => form.convertColumnNameToIndex(""));
         }
     }
 }
