@@ -61,6 +61,10 @@ namespace CSV軽量化ツール.Tests
 
             var chosen = CSVUtil.getDictionaryListFromCsvFile(null, path, new List<string> { "2" }, "id");
             Assert.Equal("c", Assert.Single(chosen)["name"]);
+            var onlyRow = CSVUtil.getDictionaryListFromCsvFile(null, WriteCsv("id,name\n2,c\n"), new List<string> { "2" }, "id");
+            Assert.Equal("c", Assert.Single(onlyRow)["name"]);
+            var firstRow = CSVUtil.getDictionaryListFromCsvFile(null, path, Priv.SJIS, null, 1, 1);
+            Assert.Equal("a", Assert.Single(firstRow)["name"]);
 
             var dicList = CSVUtil.convertListListToDictionayList(null, new List<List<string>> {
                 new List<string> { "k", "k", "v" }, new List<string> { "1", "2", "3" }, new List<string> { "4", "5" } });

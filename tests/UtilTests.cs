@@ -41,6 +41,14 @@ namespace CSV軽量化ツール.Tests
             Assert.True(((RadioButton)restored.Controls["radio2"]).Checked);
             Assert.Equal(42, ((NumericUpDown)restored.Controls["number"]).Value);
             Assert.Equal("二", ((ComboBox)restored.Controls["combo"]).SelectedItem);
+
+            // A form restored from a settings file path.
+            string file = Path.Combine(dir, "設定.csv");
+            Assert.True(FormControlUtil.saveControlValues(SettingsForm("一\r\n二", true, false, 7, "二"), file));
+            Form byFile = SettingsForm("", false, true, 0, "一");
+            FormControlUtil.setControlValues(byFile, file);
+            Assert.Equal("一\r\n二", byFile.Controls.Find("text", true)[0].Text);
+            Assert.Equal(7, ((NumericUpDown)byFile.Controls["number"]).Value);
         }
 
         [Fact]
@@ -78,6 +86,8 @@ namespace CSV軽量化ツール.Tests
             Assert.True(FileUtil2.saveToFile(path, "値,1"));
             Assert.Equal("値,1", File.ReadAllText(path, Priv.SJIS));
             Assert.False(FileUtil2.saveToFile(Path.Combine(dir, "新規"), "x"));
+            Assert.True(FileUtil2.saveToFile("名前だけ.csv", "y"));
+            Assert.Equal("y", File.ReadAllText(Path.Combine(dir, "名前だけ.csv"), Priv.SJIS));
         }
 
         [Fact]

@@ -73,7 +73,7 @@ namespace CSV編集ツール
         {
             Dictionary<string, Dictionary<string, string>> dic = getDictionaryDictionaryFromCsvFile(labelStatus, filePath, nallowKeyWord);
             List<Dictionary<string, string>> dicList = new List<Dictionary<string, string>>();
-            if (dic == null || dic.Count < 2)
+            if (dic == null || dic.Count < 1)
             {
                 return null;
             }
@@ -316,15 +316,15 @@ namespace CSV編集ツール
                             return listList;
                         strList = new List<string>();
                         colCount = 0;
-                        // Reads one more character after CR; anything read here, LF or not, falls
-                        // through to the progress check and is not parsed as data.
+                        // An LF right after CR belongs to the same line break and is read here;
+                        // any other character is left for the next pass.
                         if (ch == '\r')
                         {
-                            if (reader.Peek() > -1)
+                            if (reader.Peek() == '\n')
                             {
                                 ch = Convert.ToChar(reader.Read());
                             }
-                            else
+                            else if (reader.Peek() < 0)
                             {
                                 break;
                             }
@@ -369,8 +369,7 @@ namespace CSV編集ツール
         }
         public static List<Dictionary<string, string>> getDictionaryListFromCsvFile(Label labelStatus, string filePath, Encoding enc, List<string> strList除外, int startLine, int endLine)
         {
-            // endLine is not passed on; reading always runs to int.MaxValue.
-            List<List<string>> strListList = getListListFromCsvFile1(labelStatus, filePath, enc, strList除外, startLine, int.MaxValue);
+            List<List<string>> strListList = getListListFromCsvFile1(labelStatus, filePath, enc, strList除外, startLine, endLine);
             return convertListListToDictionayList(labelStatus, strListList);
         }
 

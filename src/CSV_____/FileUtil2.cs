@@ -24,7 +24,7 @@ namespace CSV編集ツール
         public static bool saveToFile(string path, string fileName, string str)
         {
             // Creates the folder so the StreamWriter open does not fail on a missing path.
-            if (Directory.Exists(path) == false)
+            if (path != "" && Directory.Exists(path) == false)
             {
                 Directory.CreateDirectory(path);
             }
@@ -34,7 +34,7 @@ namespace CSV編集ツール
 
         public static bool saveToFile(string path, string fileName, string str, Encoding enc)
         {
-            if (Directory.Exists(path) == false)
+            if (path != "" && Directory.Exists(path) == false)
             {
                 Directory.CreateDirectory(path);
             }
@@ -48,7 +48,8 @@ namespace CSV編集ツール
         public static bool saveToFile(string filePath, string str, Encoding enc)
         {
             string folderPath = Path.GetDirectoryName(filePath);
-            if (Directory.Exists(folderPath) == false)
+            // A bare file name has no folder part and is written to the current directory.
+            if (folderPath != "" && Directory.Exists(folderPath) == false)
             {
                 Directory.CreateDirectory(folderPath);
             }

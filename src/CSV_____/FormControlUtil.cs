@@ -247,6 +247,12 @@ namespace CSV編集ツール
         /// </summary>
         public static void setControlValues(Form form, string dir)
         {
+            // A settings file path given with a Form is read by the file-path overload.
+            if (File.Exists(dir))
+            {
+                setControlValues((Control)form, dir);
+                return;
+            }
             string folderPath = Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData);
             string basePath = folderPath;
             if (dir != null)
@@ -393,10 +399,10 @@ namespace CSV編集ツール
                 case "TextBox":
                     if (propertyName == "Text")
                     {
-                        // Turns LF line breaks back into CRLF for the TextBox.
+                        // Turns LF line breaks back into CRLF for the TextBox; CRLF stays as it is.
                         if (propertyValue.Contains("\n"))
                         {
-                            propertyValue = propertyValue.Replace("\n", "\r\n");
+                            propertyValue = propertyValue.Replace("\r\n", "\n").Replace("\n", "\r\n");
                         }
                         ((TextBox)ctl).Text = propertyValue;
                     }
