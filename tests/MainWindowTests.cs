@@ -71,18 +71,36 @@ namespace CSV軽量化ツール.Tests
             using (var form = LoadedForm("列A,列B,列C\r\n1,2,3\r\n4,5,6\r\n7,8,9\r\n"))
             {
                 var rows = Priv.Get<ListBox>(form, "listBox縦");
-                rows.SelectedItem = 1;
-                Priv.Click(form, "btnMove下_Click");
-                Assert.Equal(new object[] { 2, 1, 3, 4 }, rows.Items.Cast<object>());
-                // The preview now starts at the first data row, so no header colour is left in row 0.
-                AssertCell(Preview(form), 1, 0, Color.Orange);
-
                 var cols = Priv.Get<ListBox>(form, "listBox横");
+                // With nothing selected the buttons leave the lists as they are.
+                foreach (string button in new[] { "btnMove上_Click", "btnMove下_Click", "btnMove左_Click", "btnMove右_Click" })
+                    Priv.Click(form, button);
+                Assert.Equal(new object[] { 1, 2, 3, 4 }, rows.Items.Cast<object>());
+
+                rows.SelectedItem = 3;
+                Priv.Click(form, "btnMove下_Click");
+                Assert.Equal(new object[] { 1, 2, 4, 3 }, rows.Items.Cast<object>());
+                // The preview shows the selected row alone.
+                AssertCell(Preview(form), 0, 0, Color.LightGreen);
+                AssertCell(Preview(form), 2, 0, Color.Yellow);
+                Assert.Equal(Color.White.ToArgb(), Preview(form).GetPixel(5, 12 + 5).ToArgb());
+
+                // Column A has nothing to its left.
                 cols.SelectedItem = "A";
+                Priv.Click(form, "btnMove左_Click");
                 Priv.Click(form, "btnMove右_Click");
                 Assert.Equal(new object[] { "B", "A", "C" }, cols.Items.Cast<object>());
-                // The preview now starts at column B, drawn in the checker colours.
+                // A move in a reordered list takes the chosen column from where it now stands.
+                cols.ClearSelected();
+                cols.SelectedItem = "B";
+                Priv.Click(form, "btnMove右_Click");
+                Assert.Equal(new object[] { "A", "C", "B" }, cols.Items.Cast<object>());
+
+                // Selecting column C narrows the preview to that column of the selected row.
+                cols.ClearSelected();
+                cols.SelectedItem = "C";
                 AssertCell(Preview(form), 0, 0, Color.Yellow);
+                Assert.Equal(Color.White.ToArgb(), Preview(form).GetPixel(12 + 5, 5).ToArgb());
             }
         }
 
@@ -107,6 +125,8 @@ namespace CSV軽量化ツール.Tests
             string csv = Priv.WriteCsv(dir, "a.csv", "x,y\r\n1,2\r\n");
             var form = new CSVデータ軽量化ツール();
             form.Show();
+            // Before any file is read the preview stays blank.
+            Priv.Click(form, "btn列表示を統一_Click");
             Priv.Get<TextBox>(form, "textBoxInputFile").Text = csv;
             form.Close();
             Assert.Contains(csv, File.ReadAllText(SettingsFile, Priv.SJIS));
@@ -115,6 +135,10 @@ namespace CSV軽量化ツール.Tests
             {
                 again.Show();
                 Assert.Equal(csv, Priv.Get<TextBox>(again, "textBoxInputFile").Text);
+                // The file read again at start is drawn whole.
+                Priv.Click(again, "btn列表示を統一_Click");
+                AssertCell(Preview(again), 0, 0, Color.LightGreen);
+                AssertCell(Preview(again), 1, 1, Color.Yellow);
             }
         }
 

@@ -211,8 +211,8 @@ namespace CSV軽量化ツール
 
 
         /// <summary>
-        /// Adds the span from the first to the last list entry to the selected indexes; the row
-        /// list holds one-based numbers, hence row - 1.
+        /// Adds the span from the first to the last selected list entry (every entry when none is
+        /// selected) to the selected indexes; the row list holds one-based numbers, hence row - 1.
         /// </summary>
         private void setColumnSelect()
         {
@@ -221,15 +221,17 @@ namespace CSV軽量化ツール
             int selectRowStart = -1;
             int selectRowEnd = -1;
 
+                System.Collections.IList cols = listBox横.SelectedItems.Count > 0 ? (System.Collections.IList)listBox横.SelectedItems : listBox横.Items;
+                System.Collections.IList rows = listBox縦.SelectedItems.Count > 0 ? (System.Collections.IList)listBox縦.SelectedItems : listBox縦.Items;
                 // Column names are turned back into indexes, e.g. "AB" gives 27.
-                selectColStart = convertColumnNameToIndex((string)listBox横.Items[0]);
-                selectColEnd = convertColumnNameToIndex((string)listBox横.Items[listBox横.Items.Count - 1]);
+                selectColStart = convertColumnNameToIndex((string)cols[0]);
+                selectColEnd = convertColumnNameToIndex((string)cols[cols.Count - 1]);
 
             // An empty row list throws here; both stay -1 and the row loop then adds index -2.
             try
             {
-                selectRowStart = (int)listBox縦.Items[0];
-                selectRowEnd = (int)listBox縦.Items[listBox縦.Items.Count - 1];
+                selectRowStart = (int)rows[0];
+                selectRowEnd = (int)rows[rows.Count - 1];
             }
             catch
             { 
@@ -252,12 +254,14 @@ namespace CSV軽量化ツール
         }
         private void lst縦_SelectedIndexChanged(object sender, EventArgs e)
         {
+            selectRowindexs.Clear();
             setColumnSelect();
             show計画説明Bitmap();
         }
 
         private void lst横_SelectedIndexChanged(object sender, EventArgs e)
         {
+            selectColIndexs.Clear();
             setColumnSelect();
             show計画説明Bitmap();
         }
@@ -333,10 +337,13 @@ namespace CSV軽量化ツール
                             { 
                                 bitmap.addAngouka(x * 12 , y * 12 , messageList[col].ToString(), font, brush, point, size);
                             }
+                            brush.Dispose();
                         }
                     }
+                    font.Dispose();
                 }
             }
+            if (pictureBox内容.Image != null) pictureBox内容.Image.Dispose();
             pictureBox内容.Image = bitmap;
         }
 
@@ -350,8 +357,13 @@ namespace CSV軽量化ツール
             if (selectColIndexs.Count == 0 || selectRowindexs.Count == 0)
             {            
                 isError = false;
-                // strList1 must be set, which happens only after a file is loaded.
-                fromRow = 0; fromCol = 0; toRow = strListList.Count-1; toCol = strList1.Count-1;
+                // Nothing is drawn before a file is read; the header row gives the column count.
+                if (strListList == null || strListList.Count == 0)
+                {
+                    fromRow = 0; fromCol = 0; toRow = 0; toCol = 0;
+                    return false;
+                }
+                fromRow = 0; fromCol = 0; toRow = strListList.Count-1; toCol = strListList[0].Count-1;
                 selectColIndexs.Clear();
                 selectRowindexs.Clear();
                 for (int i = 0; i <= toRow;i++)
@@ -469,19 +481,17 @@ namespace CSV軽量化ツール
 
         private void btnMove左_Click(object sender, EventArgs e)
         {
-            if (listBox横.Items.Count == 0) return;
+            if (listBox横.Items.Count == 0 || listBox横.SelectedItem == null) return;
 
-            // SelectedItem is null when nothing is selected, and ToString then throws.
             string bef = listBox横.SelectedItem.ToString();
             int befColIndex = convertColumnNameToIndex(bef);
-            string aft= convertIndexToColumn(befColIndex - 1);
+            // Column A has no column to its left.
+            string aft= befColIndex > 0 ? convertIndexToColumn(befColIndex - 1) : "";
 
             if (listBox横.Items.Contains(aft))
             {
                 int aftColIndex = listBox横.Items.IndexOf(aft);
-                // The column's letter value is used as its list position, which holds only while
-                // the list is still in its original order.
-                listBox横.Items.RemoveAt(befColIndex);
+                listBox横.Items.RemoveAt(listBox横.Items.IndexOf(bef));
                 listBox横.Items.Insert(aftColIndex, bef);
                 selectColIndexs.Clear();
                 setColumnSelect();
@@ -505,7 +515,7 @@ namespace CSV軽量化ツール
 
         private void btnMove右_Click(object sender, EventArgs e)
         {
-           if (listBox横.Items.Count == 0) return;
+           if (listBox横.Items.Count == 0 || listBox横.SelectedItem == null) return;
             string bef = listBox横.SelectedItem.ToString();
             int befColIndex = convertColumnNameToIndex(bef);
             string aft = convertIndexToColumn(befColIndex + 1);
@@ -513,7 +523,7 @@ namespace CSV軽量化ツール
             if (listBox横.Items.Contains(aft))
             {
                 int aftColIndex = listBox横.Items.IndexOf(aft);
-                listBox横.Items.RemoveAt(befColIndex);
+                listBox横.Items.RemoveAt(listBox横.Items.IndexOf(bef));
                 listBox横.Items.Insert(aftColIndex, bef);
                 selectColIndexs.Clear();
                 setColumnSelect();
@@ -537,8 +547,8 @@ namespace CSV軽量化ツール
 
         private void btnMove上_Click(object sender, EventArgs e)
         {
-            if (listBox縦.Items.Count == 0) return;
-            // Row items are boxed ints; the cast throws when nothing is selected.
+            if (listBox縦.Items.Count == 0 || listBox縦.SelectedItem == null) return;
+            // Row items are boxed ints.
             int bef = (int)listBox縦.SelectedItem;
             int aft = bef - 1;
 
@@ -574,7 +584,7 @@ namespace CSV軽量化ツール
 
         private void btnMove下_Click(object sender, EventArgs e)
         {
-            if (listBox縦.Items.Count == 0) return;
+            if (listBox縦.Items.Count == 0 || listBox縦.SelectedItem == null) return;
            int bef = (int)listBox縦.SelectedItem;
             var aft = bef + 1;
             if (listBox縦.Items.Contains(aft))
