@@ -53,7 +53,7 @@ namespace CSV軽量化ツール.Tests
             catch (Win32Exception)
             {
             }
-            string file = Directory.GetFiles(dir).Single(f => Path.GetFileName(f).StartsWith("a "));
+            string file = Directory.GetFiles(dir).Single(f => Path.GetFileName(f).StartsWith("a ") || Path.GetFileName(f).StartsWith("a_"));
             string text = File.ReadAllText(file, Priv.SJIS);
             File.Delete(file);
             return text;
@@ -63,8 +63,10 @@ namespace CSV軽量化ツール.Tests
         public void OutputJoinsFilesWithCheckedColumnsRowRangeAndFilter()
         {
             string dir = Priv.EnterTempDir();
-            string a = Priv.WriteCsv(dir, "a.csv", Header + "1,りんご,100,青森\r\n2,青りんご,130,長野\r\n3,みかん,80,愛媛\r\n4,ぶどう,300,山梨\r\n");
-            string b = Priv.WriteCsv(dir, "b.csv", Header + "5,青りんご,120,長野\r\n6,青りんごジュース,150,青森\r\n7,メロン,500,茨城\r\n");
+            string aRows = "1,りんご,100,青森\r\n2,青りんご,130,長野\r\n3,みかん,80,愛媛\r\n4,ぶどう,300,山梨\r\n";
+            string bRows = "5,青りんご,120,長野\r\n6,青りんごジュース,150,青森\r\n7,メロン,500,茨城\r\n";
+            string a = Priv.WriteCsv(dir, "a.csv", Header + aRows);
+            string b = Priv.WriteCsv(dir, "b.csv", Header + bRows);
             using (var form = Started(a, b))
             {
                 var columns = Priv.Get<CheckedListBox>(form, "clbCsv編集");
@@ -91,6 +93,21 @@ namespace CSV軽量化ツール.Tests
                 columns.SetItemChecked(1, false);
                 Priv.Get<RadioButton>(form, "radioButton完全一致").Checked = true;
                 Assert.Equal("番号,価格\r\n2,130\r\n", Output(form, dir));
+
+                // A filter column that no file has, or 内容で絞り込み off: no row in the range is
+                // filtered out.
+                const string inRange = "番号,価格\r\n2,130\r\n3,80\r\n6,150\r\n7,500\r\n";
+                Priv.Get<ComboBox>(form, "comboBox編集絞り込み列").Text = "無い列";
+                Assert.Equal(inRange, Output(form, dir));
+                Priv.Get<ComboBox>(form, "comboBox編集絞り込み列").Text = "品名";
+                Priv.Get<CheckBox>(form, "checkBox内容で絞り込み").Checked = false;
+                Assert.Equal(inRange, Output(form, dir));
+
+                // 行で絞り込み off keeps every row, and 列で絞り込み off every column.
+                Priv.Get<CheckBox>(form, "checkBox行で絞り込み").Checked = false;
+                Assert.Equal("番号,価格\r\n1,100\r\n2,130\r\n3,80\r\n4,300\r\n5,120\r\n6,150\r\n7,500\r\n", Output(form, dir));
+                Priv.Get<CheckBox>(form, "checkBox列で絞り込み").Checked = false;
+                Assert.Equal(Header + aRows + bRows, Output(form, dir));
             }
         }
 

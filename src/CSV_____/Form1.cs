@@ -275,21 +275,23 @@ namespace CSV編集ツール
 
       string str_絞り込み列 = comboBox編集絞り込み列.Text;
       bool b_絞り込み無し = false;
-      // Builds the output positions. n counts only columns the reader keeps: checked columns plus
-      // the filter column even when unchecked. Every other column goes to keyList for the reader.
+      // Builds the output positions. n counts only columns the reader keeps: checked columns (all
+      // columns when 列で絞り込み is off) plus the filter column even when unchecked. Every other
+      // column goes to keyList for the reader.
       // Example: columns A,B,C with B unchecked and C as the filter column gives keyIndex [0,1]
       // and keyList [B].
       for (int i = 0; i < clbCsv編集.Items.Count; i++)
       {
         object o = clbCsv編集.Items[i];
+        bool b_列選択 = !checkBox列で絞り込み.Checked || clbCsv編集.CheckedItems.Contains(o);
         // The filter column must be read to test rows, so it is kept here even when unchecked.
         // b_絞り込み無し then drops it again when rows are written.
-        if (str_絞り込み列 == o.ToString() && !clbCsv編集.CheckedItems.Contains(o))
+        if (str_絞り込み列 == o.ToString() && !b_列選択)
         {
           b_絞り込み無し = true;
           keyIndex.Add(n++);
         }
-        else if (clbCsv編集.CheckedItems.Contains(o))
+        else if (b_列選択)
         {
           keyIndex.Add(n++);
         }
@@ -300,9 +302,10 @@ namespace CSV編集ツール
       }
 
       List<string> strList = null;
-      // strList stays null when no filter column is selected. That null both disables the row test
-      // and leaves the file name without a filter description.
-      if (str_絞り込み列 != "" && str_絞り込み列 != "絞り込みなし")
+      // strList stays null when 内容で絞り込み is off or the filter column is none of the files'
+      // columns. That null both disables the row test and leaves the file name without a filter
+      // description.
+      if (checkBox内容で絞り込み.Checked && str_絞り込み列 != "" && str_絞り込み列 != "絞り込みなし" && clbCsv編集.Items.Contains(str_絞り込み列))
       {
         strList = TextUtil.splitByEnREnN(textBoxCSV編集絞り込み値.Text);
       }
@@ -339,7 +342,7 @@ namespace CSV編集ツール
       foreach (string str_編集CSVのファイルパス2 in strListFilePath)
       {
         var list = CSVUtil.getListListFromCsvFile1( labelStatus, str_編集CSVのファイルパス2, Encoding.GetEncoding("shift-jis"), keyList,
-            (int)this.numericUpDownCSV軽量化開始行.Value,(int)this.numericUpDownCSV軽量化終了行.Value);
+            checkBox行で絞り込み.Checked ? (int)this.numericUpDownCSV軽量化開始行.Value : 0, checkBox行で絞り込み.Checked ? (int)this.numericUpDownCSV軽量化終了行.Value : int.MaxValue);
 
 
         // Looked up in the header the reader returned, not in strList列名, so the position matches
@@ -367,8 +370,8 @@ namespace CSV編集ツール
         {
           data = list[i];
           bool b絞り込む = false;
-          // With no filter column chosen, every row in the row range passes.
-          if (strList == null)
+          // With no filter column chosen or no filter words, every row in the row range passes.
+          if (strList == null || strList.Count == 0)
           {
             b絞り込む = true;
           }
@@ -437,6 +440,8 @@ namespace CSV編集ツール
             Application.DoEvents();
           }
         }
+        // With no data row in range the loop writes nothing, so the header is written here.
+        if (strBld.Length > 0) File.AppendAllText(出力先, strBld.ToString(), Encoding.GetEncoding("shift-jis"));
       }
 
       // 解析結果ファイル出力ディレクトリを開く
