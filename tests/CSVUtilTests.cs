@@ -18,7 +18,7 @@ namespace CSV軽量化ツール.Tests
         public void ReadsShiftJisQuotedFieldsAndBothLineEndings()
         {
             string path = WriteCsv("名前,住所\r\n山田,\"東京都,新宿区\"\n\"言う \"\"はい\"\"\",\"一行目\r\n二行目\"\r\n最後,改行なし");
-            List<List<string>> rows = CSVUtil.getListListFromCsvFile1(null, path);
+            List<List<string>> rows = CSVUtil.getListListFromCsvFile(null, path);
             Assert.Equal(4, rows.Count);
             Assert.Equal(new[] { "名前", "住所" }, rows[0]);
             Assert.Equal(new[] { "山田", "東京都,新宿区" }, rows[1]);
@@ -30,11 +30,11 @@ namespace CSV軽量化ツール.Tests
         public void ExcludesColumnsKeepsLineRangeAndDropsRaggedRows()
         {
             string path = WriteCsv("h1,h2,h3\n1,2,3\n4,5\n6,7,8\n9,10,11\n");
-            List<List<string>> rows = CSVUtil.getListListFromCsvFile1(null, path, Priv.SJIS, new List<string> { "h2" }, 2, 3);
+            List<List<string>> rows = CSVUtil.getListListFromCsvFile(null, path, Priv.SJIS, new List<string> { "h2" }, 2, 3);
             Assert.Equal(2, rows.Count);
             Assert.Equal(new[] { "h1", "h3" }, rows[0]);
             Assert.Equal(new[] { "6", "8" }, rows[1]);
-            Assert.Null(CSVUtil.getListListFromCsvFile1(null, path + ".missing"));
+            Assert.Null(CSVUtil.getListListFromCsvFile(null, path + ".missing"));
         }
 
         [Fact]

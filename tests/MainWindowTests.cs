@@ -19,7 +19,7 @@ namespace CSV軽量化ツール.Tests
         static CSVデータ軽量化ツール LoadedForm(string text)
         {
             var form = new CSVデータ軽量化ツール();
-            List<List<string>> rows = CSVUtil.getListListFromCsvFile1(null, Priv.WriteCsv(Priv.EnterTempDir(), "a.csv", text));
+            List<List<string>> rows = CSVUtil.getListListFromCsvFile(null, Priv.WriteCsv(Priv.EnterTempDir(), "a.csv", text));
             Priv.Set(form, "strListList", rows);
             Priv.Set(form, "strList1", rows[0]);
             for (int col = 0; col < rows[0].Count; col++)
@@ -52,7 +52,7 @@ namespace CSV軽量化ツール.Tests
         {
             using (var form = LoadedForm("列A,列B,列C\r\n値1,値2,値3\r\n値4,値5,値6\r\n"))
             {
-                Priv.Call(form, "show計画説明Bitmap");
+                Priv.Call(form, "show内容Bitmap");
                 Bitmap bitmap = Preview(form);
                 Assert.Equal(new Size(684, 299), bitmap.Size);
                 AssertCell(bitmap, 0, 0, Color.LightGreen);

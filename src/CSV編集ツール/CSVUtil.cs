@@ -94,7 +94,7 @@ namespace CSV編集ツール
         /// </summary>
         public static Dictionary<string, Dictionary<string, string>> getDictionaryDictionaryFromCsvFile(Label labelStatus, string filePath, string key, List<string> strList除外)
         {
-            List<List<string>> strListList = getListListFromCsvFile1(labelStatus, filePath);
+            List<List<string>> strListList = getListListFromCsvFile(labelStatus, filePath);
             Dictionary<string, Dictionary<string, string>> dic = new Dictionary<string, Dictionary<string, string>>();
             if (strListList == null || strListList.Count < 2)
             {
@@ -131,16 +131,16 @@ namespace CSV編集ツール
         /// <summary>
         /// Reads the whole file as Shift-JIS with no excluded columns.
         /// </summary>
-        public static List<List<string>> getListListFromCsvFile1(Label labelStatus, string filePath)
+        public static List<List<string>> getListListFromCsvFile(Label labelStatus, string filePath)
         {
-            return getListListFromCsvFile1(labelStatus, filePath, Encoding.GetEncoding("shift-jis"), null, 0, int.MaxValue);
+            return getListListFromCsvFile(labelStatus, filePath, Encoding.GetEncoding("shift-jis"), null, 0, int.MaxValue);
         }
         /// <summary>
         /// Character-by-character CSV parser. Row 0 (the header) is always kept; other rows are
         /// kept only when their index lies in startLine..endLine and their cell count equals the
         /// header's. Returns null when the file is missing or reading fails.
         /// </summary>
-        public static List<List<string>> getListListFromCsvFile1(Label labelStatus, string filePath, Encoding enc, List<string> strList除外, int startLine, int endLine)
+        public static List<List<string>> getListListFromCsvFile(Label labelStatus, string filePath, Encoding enc, List<string> strList除外, int startLine, int endLine)
         {
             if (File.Exists(filePath) == false)
             {
@@ -369,7 +369,7 @@ namespace CSV編集ツール
         }
         public static List<Dictionary<string, string>> getDictionaryListFromCsvFile(Label labelStatus, string filePath, Encoding enc, List<string> strList除外, int startLine, int endLine)
         {
-            List<List<string>> strListList = getListListFromCsvFile1(labelStatus, filePath, enc, strList除外, startLine, endLine);
+            List<List<string>> strListList = getListListFromCsvFile(labelStatus, filePath, enc, strList除外, startLine, endLine);
             return convertListListToDictionayList(labelStatus, strListList);
         }
 
@@ -422,7 +422,7 @@ namespace CSV編集ツール
         {
             string fileName = "一時作業ファイル_" + DateTime.Now.ToString("yyyyMMddHHmmss") + ".csv";
             File.WriteAllText(fileName, csvStr, Encoding.GetEncoding("shift-jis"));
-            List<List<string>> strListList = CSVUtil.getListListFromCsvFile1(labelStatus, fileName);
+            List<List<string>> strListList = CSVUtil.getListListFromCsvFile(labelStatus, fileName);
             File.Delete(fileName);
             return strListList;
         }

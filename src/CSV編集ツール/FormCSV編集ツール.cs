@@ -341,7 +341,7 @@ namespace CSV編集ツール
 
       foreach (string str_編集CSVのファイルパス2 in strListFilePath)
       {
-        var list = CSVUtil.getListListFromCsvFile1( labelStatus, str_編集CSVのファイルパス2, Encoding.GetEncoding("shift-jis"), keyList,
+        var list = CSVUtil.getListListFromCsvFile( labelStatus, str_編集CSVのファイルパス2, Encoding.GetEncoding("shift-jis"), keyList,
             checkBox行で絞り込み.Checked ? (int)this.numericUpDownCSV軽量化開始行.Value : 0, checkBox行で絞り込み.Checked ? (int)this.numericUpDownCSV軽量化終了行.Value : int.MaxValue);
 
 
@@ -483,7 +483,7 @@ namespace CSV編集ツール
       string filePathOrg, 抽出条件 type, List<Dictionary<string, string>> dicList,
       List<string> keyList, string str_絞り込み値, string 絞り込みキー, Label labelStatus)
     {
-      List<string> strListFilePath = TextUtil.splitByEnREnN(str_絞り込み値);
+      List<string> strList絞り込み値 = TextUtil.splitByEnREnN(str_絞り込み値);
 
       List<Dictionary<string, string>> output = new List<Dictionary<string, string>>();
       int n = 0;
@@ -492,8 +492,8 @@ namespace CSV編集ツール
         Dictionary<string, string> dic = dicList.ElementAt(n);
         if (type == 抽出条件.完全一致)
         {
-          if (strListFilePath.Count == 0 ||
-            strListFilePath.Contains(dic[絞り込みキー]))
+          if (strList絞り込み値.Count == 0 ||
+            strList絞り込み値.Contains(dic[絞り込みキー]))
           {
             Dictionary<string, string> dic2 = new Dictionary<string, string>();
             foreach (string key in keyList)
@@ -507,7 +507,7 @@ namespace CSV編集ツール
         {
           string o = dic[絞り込みキー];
           bool b = false;
-          foreach (string strValue in strListFilePath)
+          foreach (string strValue in strList絞り込み値)
           {
             if (o.Contains(strValue))
             {
@@ -532,7 +532,7 @@ namespace CSV編集ツール
         {
           string str = dic[絞り込みキー];
           bool b = true;
-          foreach (string strValue in strListFilePath)
+          foreach (string strValue in strList絞り込み値)
           {
             if (!str.Contains(strValue))
             {
@@ -607,12 +607,12 @@ namespace CSV編集ツール
 
     #endregion Form用イベント
 
-    private void label62_DragEnter(object sender, DragEventArgs e)
+    private void labelファイル選択の説明_DragEnter(object sender, DragEventArgs e)
     {
       dragEnter(sender, e);
     }
 
-    private void label62_DragDrop(object sender, DragEventArgs e)
+    private void labelファイル選択の説明_DragDrop(object sender, DragEventArgs e)
     {
       //ドロップしたすべてのファイル名を取得
       // 複数ファイルの場合
@@ -653,7 +653,7 @@ namespace CSV編集ツール
       }
     }
 
-    private void checkBox1_CheckedChanged(object sender, EventArgs e)
+    private void checkBox列で絞り込み_CheckedChanged(object sender, EventArgs e)
     {
       panel列で絞り込み.Enabled = this.checkBox列で絞り込み.Checked;
       // Colours the panel's controls to match its enabled state.
@@ -946,8 +946,8 @@ namespace CSV編集ツール
       this.labelファイル選択の説明.Size = new System.Drawing.Size(349, 24);
       this.labelファイル選択の説明.TabIndex = 519;
       this.labelファイル選択の説明.Text = "ここにCSVファイルをドラッグ＆ドロップ";
-      this.labelファイル選択の説明.DragDrop += new System.Windows.Forms.DragEventHandler(this.label62_DragDrop);
-      this.labelファイル選択の説明.DragEnter += new System.Windows.Forms.DragEventHandler(this.label62_DragEnter);
+      this.labelファイル選択の説明.DragDrop += new System.Windows.Forms.DragEventHandler(this.labelファイル選択の説明_DragDrop);
+      this.labelファイル選択の説明.DragEnter += new System.Windows.Forms.DragEventHandler(this.labelファイル選択の説明_DragEnter);
       // 
       // textBoxCSV編集
       // 
@@ -993,7 +993,7 @@ namespace CSV編集ツール
       this.checkBox列で絞り込み.TabIndex = 552;
       this.checkBox列で絞り込み.Text = "列で絞り込み";
       this.checkBox列で絞り込み.UseVisualStyleBackColor = true;
-      this.checkBox列で絞り込み.CheckedChanged += new System.EventHandler(this.checkBox1_CheckedChanged);
+      this.checkBox列で絞り込み.CheckedChanged += new System.EventHandler(this.checkBox列で絞り込み_CheckedChanged);
       // 
       // checkBox内容で絞り込み
       // 

@@ -39,7 +39,7 @@ namespace CSV編集ツール
         /// Fills the 12-pixel cell at (x, y) with the brush and writes the text over it in black,
         /// clipped to that cell and to the rectangle given by point and size.
         /// </summary>
-        public static void addAngouka(this Bitmap bitmap, int x, int y, string text, Font font, Brush brush, Point point, Size size)
+        public static void addCellText(this Bitmap bitmap, int x, int y, string text, Font font, Brush brush, Point point, Size size)
         {
             Rectangle cell = Rectangle.Intersect(new Rectangle(x, y, 12, 12), new Rectangle(point, size));
             using (Graphics g = Graphics.FromImage(bitmap))

@@ -15,10 +15,10 @@ namespace CSV編集ツール {
 				// The pattern must define a named group "strings". Without one, a successful match
 				// returns an empty string.
 				Regex rg = new Regex (regexStr, RegexOptions.IgnoreCase | RegexOptions.Singleline);
-				var matrck = rg.Match (str, pos);
+				var match = rg.Match (str, pos);
 
-				if (matrck.Success) {
-					retStr = matrck.Groups ["strings"].Value;
+				if (match.Success) {
+					retStr = match.Groups ["strings"].Value;
 				}else{
 					retStr = "";
 				}
@@ -36,10 +36,10 @@ namespace CSV編集ツール {
 			string retStr = "";
 			try{
 				Regex rg = new Regex (regexStr, RegexOptions.IgnoreCase | RegexOptions.Singleline);
-				var matrck = rg.Match (str);
+				var match = rg.Match (str);
 
-				if (matrck.Success) {
-					retStr = matrck.Groups ["strings"].Value;
+				if (match.Success) {
+					retStr = match.Groups ["strings"].Value;
 				}else{
 					retStr = "";
 				}
@@ -77,9 +77,9 @@ namespace CSV編集ツール {
 			try{
 				Regex rg = new Regex (regexStr, RegexOptions.IgnoreCase | RegexOptions.Singleline);
 
-				for (var matrck = rg.Match (str); matrck.Success; matrck = matrck.NextMatch ()) {
+				for (var match = rg.Match (str); match.Success; match = match.NextMatch ()) {
 
-					string retStr = matrck.Groups ["strings"].Value;
+					string retStr = match.Groups ["strings"].Value;
 
 					list.Add(retStr);
 				}
@@ -102,7 +102,7 @@ namespace CSV編集ツール {
 
 			Regex rg = new Regex (regex, RegexOptions.IgnoreCase | RegexOptions.Singleline);
 
-			for (var matrck = rg.Match (strs); matrck.Success; matrck = matrck.NextMatch ()) {
+			for (var match = rg.Match (strs); match.Success; match = match.NextMatch ()) {
 				// Each pass replaces all matches. The loop keeps going over the old match
 				// sequence, so extra passes also hit matches created by earlier replacements.
 				strs = rg.Replace (strs, after);
@@ -147,37 +147,37 @@ namespace CSV編集ツール {
 
 			Regex rg = new Regex (regex, RegexOptions.IgnoreCase | RegexOptions.Singleline);
 
-			var matrck = rg.Match (allText);
-			List<int> lll = new List<int> ();
+			var match = rg.Match (allText);
+			List<int> indexList = new List<int> ();
 
-			while (matrck.Success) {
-				int index = matrck.Index;
-				lll.Add (index);
-				matrck = matrck.NextMatch ();
+			while (match.Success) {
+				int index = match.Index;
+				indexList.Add (index);
+				match = match.NextMatch ();
 			}
 
 			List<string> list = new List<string> ();
 
-			if (lll.Count > 0) {
+			if (indexList.Count > 0) {
 
 				// Text before the first match becomes its own leading piece, and it is skipped
 				// when empty.
-				string hdrStr = allText.Substring (0, lll [0]);
+				string hdrStr = allText.Substring (0, indexList [0]);
 				if(hdrStr != ""){
 					list.Add(hdrStr);
 				}
 
-				for(int i = 0; i < lll.Count - 1; i++){
+				for(int i = 0; i < indexList.Count - 1; i++){
 					// Each piece runs from one match start to the next, so every piece after the
 					// leading one begins with its match.
-					hdrStr = allText.Substring (lll[i], lll[i+1] - lll[i]);
+					hdrStr = allText.Substring (indexList[i], indexList[i+1] - indexList[i]);
 					if(hdrStr != ""){
 						list.Add(hdrStr);
 					}
 				}
 
 				//最後の。。
-				list.Add(allText.Substring (lll [lll.Count - 1]));
+				list.Add(allText.Substring (indexList [indexList.Count - 1]));
 			}else{
 				if(allText != ""){
 					list.Add(allText);

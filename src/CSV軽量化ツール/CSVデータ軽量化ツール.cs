@@ -59,7 +59,7 @@ namespace CSV軽量化ツール
 
                 // Rows whose cell count differs from the header are dropped by the reader, so
                 // every row has the header's width.
-                strListList = CSVUtil.getListListFromCsvFile1(labelStatus, filePath, Encoding.GetEncoding("shift-jis"), null, 0, 10000);
+                strListList = CSVUtil.getListListFromCsvFile(labelStatus, filePath, Encoding.GetEncoding("shift-jis"), null, 0, 10000);
                 if (strListList == null || strListList.Count == 0) return;
 
                 int max = 0;
@@ -103,7 +103,7 @@ namespace CSV軽量化ツール
                         selectRowindexs.Add(row);
                     }
                 }
-                show計画説明Bitmap();
+                show内容Bitmap();
           
             }
 		}
@@ -159,12 +159,12 @@ namespace CSV軽量化ツール
 		/// </summary>
 		private void btnExec_Click(object sender, EventArgs e)
 		{
-            excelRun();
+            showCSV編集ツール();
 
 			setting値を保存();
 		}
 
-		static void excelRun()
+		static void showCSV編集ツール()
 		{
             new FormCSV編集ツール().Show();
 		}
@@ -184,7 +184,7 @@ namespace CSV軽量化ツール
 
             if (File.Exists(textBoxInputFile.Text))
             {
-                strListList = CSVUtil.getListListFromCsvFile1(labelStatus, textBoxInputFile.Text);
+                strListList = CSVUtil.getListListFromCsvFile(labelStatus, textBoxInputFile.Text);
 
                 this.Show();
                 this.Refresh();
@@ -256,14 +256,14 @@ namespace CSV軽量化ツール
         {
             selectRowindexs.Clear();
             setColumnSelect();
-            show計画説明Bitmap();
+            show内容Bitmap();
         }
 
         private void lst横_SelectedIndexChanged(object sender, EventArgs e)
         {
             selectColIndexs.Clear();
             setColumnSelect();
-            show計画説明Bitmap();
+            show内容Bitmap();
         }
 
 		private void CSVデータ軽量化ツール_FormClosing(object sender, FormClosingEventArgs e)
@@ -273,7 +273,7 @@ namespace CSV軽量化ツール
 
 		private void btn列表示を統一_Click(object sender, EventArgs e)
 		{
-            show計画説明Bitmap(); ;
+            show内容Bitmap(); ;
 		}
 
 
@@ -281,7 +281,7 @@ namespace CSV軽量化ツール
         /// Draws the selected block onto a 684x299 bitmap in 12-pixel cells, in a checker of yellow
         /// and orange; header row and first column use green shades.
         /// </summary>
-        private void show計画説明Bitmap()
+        private void show内容Bitmap()
         { 
             int bitmapWidth = 684;
             int bitmapHeight = 299;
@@ -300,7 +300,7 @@ namespace CSV軽量化ツール
                 {
                     return;
                 }
-                //計画説明作成
+                //内容作成
                 if (strListList != null && strListList.Count > 0)
                 {                   
                     Font font = new System.Drawing.Font("ＭＳ ゴシック", 12f, FontStyle.Regular, GraphicsUnit.Pixel);
@@ -335,7 +335,7 @@ namespace CSV軽量化ツール
                             }
                             if (row >= 0 && col >= 0)
                             { 
-                                bitmap.addAngouka(x * 12 , y * 12 , messageList[col].ToString(), font, brush, point, size);
+                                bitmap.addCellText(x * 12 , y * 12 , messageList[col].ToString(), font, brush, point, size);
                             }
                             brush.Dispose();
                         }
@@ -451,7 +451,7 @@ namespace CSV軽量化ツール
         /// </summary>
         public int convertColumnNameToIndex(string value)
         {
-            const int A = 26;
+            const int alphabetCount = 26;
 
             value = value.Trim();
 
@@ -472,7 +472,7 @@ namespace CSV軽量化ツール
 
                 ret += ((c - 'A') + 1) * power;
 
-                power *= A;
+                power *= alphabetCount;
             }
 
             // Letters count from 1, so subtract 1 for a zero-based index.
@@ -496,7 +496,7 @@ namespace CSV軽量化ツール
                 selectColIndexs.Clear();
                 setColumnSelect();
                 price内容の値を保存();
-                show計画説明Bitmap();
+                show内容Bitmap();
             }
             else
             {
@@ -508,7 +508,7 @@ namespace CSV軽量化ツール
                     price内容の値を保存();
                     selectColIndexs.Clear();
                     setColumnSelect();
-                    show計画説明Bitmap();
+                    show内容Bitmap();
                 }            
             }
         }
@@ -528,7 +528,7 @@ namespace CSV軽量化ツール
                 selectColIndexs.Clear();
                 setColumnSelect();
                 price内容の値を保存();
-                show計画説明Bitmap();
+                show内容Bitmap();
             }
             else
             {
@@ -540,7 +540,7 @@ namespace CSV軽量化ツール
                     price内容の値を保存();
                     selectColIndexs.Clear();
                     setColumnSelect();
-                    show計画説明Bitmap();
+                    show内容Bitmap();
                 }
             }
         }
@@ -565,7 +565,7 @@ namespace CSV軽量化ツール
                 listBox縦.SelectedItem = bef;
                 selectRowindexs.Clear();
                 setColumnSelect();
-                show計画説明Bitmap();
+                show内容Bitmap();
             }
             else
             {    
@@ -577,7 +577,7 @@ namespace CSV軽量化ツール
                     listBox縦.SelectedItem = bef;
                     selectRowindexs.Clear();
                     setColumnSelect();
-                    show計画説明Bitmap();
+                    show内容Bitmap();
                 }   
             }
         }
@@ -598,7 +598,7 @@ namespace CSV軽量化ツール
                 listBox縦.SelectedItem = bef;
                 selectRowindexs.Clear();
                 setColumnSelect();
-                show計画説明Bitmap();
+                show内容Bitmap();
             }
             else
             { 
@@ -610,7 +610,7 @@ namespace CSV軽量化ツール
                     listBox縦.SelectedItem = bef;
                     selectRowindexs.Clear();
                     setColumnSelect();
-                    show計画説明Bitmap();
+                    show内容Bitmap();
                 }
             }
         }
