@@ -199,7 +199,7 @@ namespace CSV編集ツール
                         {
                             // A column is kept unless the exclusion index list exists and names
                             // this position.
-                            if ((strList除外 == null || deleteIndexList == null) || (strList除外 == null || deleteIndexList == null) || (!deleteIndexList.Contains(colCount)))
+                            if ((strList除外 == null || deleteIndexList == null) || (!deleteIndexList.Contains(colCount)))
                                 strList.Add(sb.ToString());
                             colCount++;
                             // Ragged rows whose cell count differs from the header are silently
@@ -238,7 +238,7 @@ namespace CSV編集ツール
                             }
                             else
                             {
-                                if ((strList除外 == null || deleteIndexList == null) || (strList除外 == null || deleteIndexList == null) || (!deleteIndexList.Contains(colCount)))
+                                if ((strList除外 == null || deleteIndexList == null) || (!deleteIndexList.Contains(colCount)))
                                     strList.Add(sb.ToString());
                                 colCount++;
                                 if ((rowCount == 0 || rowCount >= startLine && rowCount <= endLine) && (listList.Count == 0 || (listList.Count > 0 && listList[0].Count == strList.Count)))

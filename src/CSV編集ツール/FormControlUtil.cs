@@ -314,7 +314,7 @@ namespace CSV編集ツール
             // Searches all nested children; a name saved earlier but now missing is ignored.
             Control[] ctls = form.Controls.Find(controlName, true);
             if (ctls.Length == 0) return;
-            Control ctl = form.Controls.Find(controlName, true)[0];
+            Control ctl = ctls[0];
             // The value is applied by the saved type name; the cast throws if a control of that
             // name now has another type.
             switch (type)
@@ -393,7 +393,7 @@ namespace CSV編集ツール
         {
             Control[] ctls = form.Controls.Find(controlName, true);
             if (ctls.Length == 0) return;
-            Control ctl = form.Controls.Find(controlName, true)[0];
+            Control ctl = ctls[0];
             switch (type)
             {
                 case "TextBox":

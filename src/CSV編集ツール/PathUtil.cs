@@ -10,20 +10,17 @@ namespace CSV編集ツール
     {
         public static string getDesktopPath()
         {
-            string path = Environment.GetFolderPath(Environment.SpecialFolder.Desktop);
-            return path;
+            return Environment.GetFolderPath(Environment.SpecialFolder.Desktop);
         }
 
         public static string getDirPath(string dir)
         {
-            string path = Path.Combine(getBaseDir(), dir);
-            return path;
+            return Path.Combine(getBaseDir(), dir);
         }
 
         public static string getBaseDir()
         {
-            string path = Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData);
-            return path;
+            return Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData);
         }
 
         /// <summary>

@@ -60,14 +60,12 @@ namespace CSV編集ツール{
 
 		//最上位フォーム名の子フォルダを取得
 		public string getAppliDir() {
-			String direct = Path.Combine (PathUtil.getBaseDir (), getTopFormText ());
-			return direct;
+			return Path.Combine (PathUtil.getBaseDir (), getTopFormText ());
 		}
 
 		public string getShopAppliDir(string shopNameJP) {
 			String direct = Path.Combine (PathUtil.getBaseDir (), getTopFormText ());
-			String direct2 = Path.Combine (direct, shopNameJP);
-			return direct2;
+			return Path.Combine (direct, shopNameJP);
 		}
 
 		//Tree最下位のフォーム名までのフルパス

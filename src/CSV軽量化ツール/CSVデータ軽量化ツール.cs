@@ -34,7 +34,6 @@ namespace CSV軽量化ツール
 		{
             setting値を保存();
 
-			String openFilePath = PathUtil.getDirPath("分析ツール");
 			String csvDir = PathUtil.getDirPath("分析ファイル");
 			OpenFileDialog ofd = new OpenFileDialog()
 			{
@@ -54,7 +53,7 @@ namespace CSV軽量化ツール
 
                 //OKボタンがクリックされたとき
                 //csvデータ取得
-                string filePath = openFilePath = Path.GetFullPath(ofd.FileName); ;
+                string filePath = Path.GetFullPath(ofd.FileName);
                 textBoxInputFile.Text = filePath;
 
                 // Rows whose cell count differs from the header are dropped by the reader, so
@@ -177,10 +176,8 @@ namespace CSV軽量化ツール
 		private void CSVデータ軽量化ツール_Load(object sender, EventArgs e)
 		{
             FormControlUtil.setControlValues(this, "分析ツール","CSVデータ軽量化ツール");
-            string gyouBitmapPath = Global.getFilePath(Global.GYOU_BITMAP);
-            pictureBox行ヘッダ.ImageLocation = gyouBitmapPath;
-            string retuBitmapPath = Global.getFilePath(Global.RETU_BITMAP);
-            pictureBox列ヘッダ.ImageLocation = retuBitmapPath;
+            pictureBox行ヘッダ.ImageLocation = Global.getFilePath(Global.GYOU_BITMAP);
+            pictureBox列ヘッダ.ImageLocation = Global.getFilePath(Global.RETU_BITMAP);
 
             if (File.Exists(textBoxInputFile.Text))
             {
@@ -273,7 +270,7 @@ namespace CSV軽量化ツール
 
 		private void btn列表示を統一_Click(object sender, EventArgs e)
 		{
-            show内容Bitmap(); ;
+            show内容Bitmap();
 		}
 
 
@@ -290,8 +287,7 @@ namespace CSV軽量化ツール
             Point point = new Point(0,0);
             Size size = new Size (bitmapWidth,bitmapHeight);
 
-            // Only toCol gets an initial value; the out call sets all four.
-            int fromRow, fromCol, toRow, toCol = 0;
+            int fromRow, fromCol, toRow, toCol;
             bool isError;
 
             if (makeFromToIndexList(out fromRow, out fromCol, out toRow, out toCol,out isError))
@@ -335,7 +331,7 @@ namespace CSV軽量化ツール
                             }
                             if (row >= 0 && col >= 0)
                             { 
-                                bitmap.addCellText(x * 12 , y * 12 , messageList[col].ToString(), font, brush, point, size);
+                                bitmap.addCellText(x * 12 , y * 12 , messageList[col], font, brush, point, size);
                             }
                             brush.Dispose();
                         }
@@ -407,7 +403,6 @@ namespace CSV軽量化ツール
             }
 
             isError = false;
-            fromRow = 0; fromCol = 0; toRow = 0; toCol = 0;
 
            fromRow = selectRowindexs[0];
             toRow = selectRowindexs[selectRowindexs.Count - 1];
@@ -504,7 +499,7 @@ namespace CSV軽量化ツール
                 if (aftColIndex >= 0)
                 {
                     listBox横.Items.RemoveAt(befColIndex);
-                    listBox横.Items.Insert((int)aftColIndex, bef);
+                    listBox横.Items.Insert(aftColIndex, bef);
                     price内容の値を保存();
                     selectColIndexs.Clear();
                     setColumnSelect();
@@ -536,7 +531,7 @@ namespace CSV軽量化ツール
                 if (aftColIndex < listBox横.Items.Count)
                 {
                     listBox横.Items.RemoveAt(befColIndex);
-                    listBox横.Items.Insert((int)aftColIndex, bef);
+                    listBox横.Items.Insert(aftColIndex, bef);
                     price内容の値を保存();
                     selectColIndexs.Clear();
                     setColumnSelect();
@@ -561,7 +556,7 @@ namespace CSV軽量化ツール
 
 
                 int aftRowIndex = listBox縦.Items.IndexOf(aft);
-                listBox縦.Items.Insert((int)aftRowIndex, bef);
+                listBox縦.Items.Insert(aftRowIndex, bef);
                 listBox縦.SelectedItem = bef;
                 selectRowindexs.Clear();
                 setColumnSelect();
@@ -573,7 +568,7 @@ namespace CSV軽量化ツール
                 if (rowIndex >= 0)
                 {
                     listBox縦.Items.Remove(bef);
-                    listBox縦.Items.Insert((int)rowIndex, bef);
+                    listBox縦.Items.Insert(rowIndex, bef);
                     listBox縦.SelectedItem = bef;
                     selectRowindexs.Clear();
                     setColumnSelect();
@@ -594,7 +589,7 @@ namespace CSV軽量化ツール
                 // puts the row just past it.
                 int aftRowIndex = listBox縦.Items.IndexOf(aft);
                 listBox縦.Items.RemoveAt(befRowIndex);
-                listBox縦.Items.Insert((int)aftRowIndex, bef);
+                listBox縦.Items.Insert(aftRowIndex, bef);
                 listBox縦.SelectedItem = bef;
                 selectRowindexs.Clear();
                 setColumnSelect();
@@ -606,7 +601,7 @@ namespace CSV軽量化ツール
                 if (rowIndex < listBox縦.Items.Count)
                 { 
                     listBox縦.Items.Remove(bef);
-                    listBox縦.Items.Insert((int)rowIndex, bef);
+                    listBox縦.Items.Insert(rowIndex, bef);
                     listBox縦.SelectedItem = bef;
                     selectRowindexs.Clear();
                     setColumnSelect();
